@@ -6,8 +6,7 @@ using Xunit;
 
 [assembly: CollectionBehavior (DisableTestParallelization = true)]
 
-// The scripts as the engine joins them: objects made with their inspector values, methods called
-// with SendMessage. The engine's state is static, so each test starts it anew.
+// The engine's state is static, so each test starts it anew.
 public class GameTests {
 
 	public GameTests () {
