@@ -23,7 +23,6 @@ public class MenuButton : MonoBehaviour {
 
 		// The GameObject name picks the scene. Matching is case-sensitive, and other names do
 		// nothing.
-		string name = this.name;
 		int optionNumber;
 		if(name != null && NameSwitchOption.TryGetValue(name, out optionNumber)){
 			switch (optionNumber)

@@ -54,7 +54,6 @@ public class SeleccionDeSkin : MonoBehaviour {
 
 	void Click () {
 
-		string name = this.name	;
 		int optionNumber;
 
 		if (name != null && ButtonNameSwitchOption.TryGetValue (name, out optionNumber)) {
