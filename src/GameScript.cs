@@ -70,7 +70,7 @@ public class GameScript : MonoBehaviour {
 		if(!QuitGameDialogue){
 			// posicionX and posicionY are divisors, so they must be non-zero. The count is hidden
 			// while the dialog is open.
-			GUI.Label(new Rect(Screen.width/2 - Screen.height/4 /posicionY, Screen.height/2 - Screen.height/2 /posicionX, Screen.width/4,Screen.height/4), "" + necesaryTouches);
+			GUI.Label(new Rect(Screen.width/2 - Screen.height/4 /posicionX, Screen.height/2 - Screen.height/2 /posicionY, Screen.width/4,Screen.height/4), "" + necesaryTouches);
 		}
 	}
 }

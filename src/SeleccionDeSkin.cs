@@ -24,7 +24,7 @@ public class SeleccionDeSkin : MonoBehaviour {
 	void Start () 
 	{
 		if (SelectedSkin == null) {
-			SelectedSkin = skins[0];
+			SelectedSkin = GetTextureFromSavedSkins(PlayerPrefs.GetInt("SelectedSkin"));
 		}
 		// GetInt returns 0 when the key was never saved, so a first run shows DEFAULT.
 		switch(PlayerPrefs.GetInt("SelectedSkin")){

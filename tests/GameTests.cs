@@ -61,10 +61,11 @@ public class GameTests {
 		Assert.Same (skins[index], SeleccionDeSkin.SelectedSkin);
 		Assert.Equal (index, PlayerPrefs.GetInt ("SelectedSkin"));
 		Assert.Equal (skinName, SeleccionDeSkin.SelectedSkinName);
-		Assert.Same (skins[index], eggs[0].GetTextureFromSavedSkins (index));
 
+		SeleccionDeSkin.SelectedSkin = null;
 		SeleccionDeSkin.SelectedSkinName = null;
 		eggs[1].SendMessage ("Start");
+		Assert.Same (skins[index], SeleccionDeSkin.SelectedSkin);
 		Assert.Equal (skinName, SeleccionDeSkin.SelectedSkinName);
 
 		eggs[4].SendMessage ("Click");
